@@ -328,7 +328,7 @@ namespace WiiLabTest
             }
             //list to the events of the Wiimote device so that we can retrieve device information.
             wm.WiimoteChanged += wm_WiimoteChanged;
-            wm.WiimoteExtensionChanged += wm_WiimoteNunchukConnected;
+            wm.WiimoteExtensionChanged += wm_WiimoteExtensionChanged;
 
             //connect to the Wiimote
             wm.Connect();
@@ -373,7 +373,7 @@ namespace WiiLabTest
         }
 
         // update the corresponding WiimoteInfo object so the data is shown under the correct Wiimote tab
-        void wm_WiimoteNunchukConnected(object sender, WiimoteExtensionChangedEventArgs e)
+        void wm_WiimoteExtensionChanged(object sender, WiimoteExtensionChangedEventArgs e)
         {
             WiimoteInfo control = mWiimoteMap[((Wiimote)sender).ID];
             control.UpdateExtension(e);
